@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Levels : List<string>
+{
+	public void Load()
+	{
+		AddRange(Resources.Load<TextAsset>("Levels").text.Trim().Split('\n'));
+	}
+}

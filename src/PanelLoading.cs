@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class PanelLoading : MonoBehaviour
+{
+	public void LoadSceneAsync(string sceneName)
+	{
+		gameObject.SetActive(true);
+		SceneManager.LoadSceneAsync(sceneName);
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class SingletonSound : MonoBehaviour
+{
+	public static SingletonSound instance;
+
+	public AudioSource musicGameLevel;
+	public AudioSource soundClick;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	public void playMusicGameLevel()
+	{
+		musicGameLevel.Play();
+	}
+
+	public void playSoundClick()
+	{
+		soundClick.Play();
+	}
+
+	public void SetVolumeSound(float volume)
+	{
+		soundClick.volume = volume;
+	}
+
+	public void SetVolumeMusic(float volume)
+	{
+		musicGameLevel.volume = volume;
+	}
+}

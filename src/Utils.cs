@@ -1,0 +1,4 @@
+public static class Utils
+{
+	public static int levelSelect;
+}
