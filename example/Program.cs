@@ -1,5 +1,5 @@
-// The Unity player's part: saves each KEY=VALUE argument as a pref, builds the start scene, sends Awake
-// then Start, then for each argument holds Escape down if it is Escape, sends it and sends Update: one frame.
+// The Unity player's part: saves KEY=VALUE arguments as prefs, builds the start scene, sends Awake
+// then Start, then sends each argument (Escape holds the back key) and Update: one frame.
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -12,6 +12,12 @@ public class SingletonSound : MonoBehaviour
 		instance = this;
 	}
 
+	private void Start()
+	{
+		SetVolumeSound(DataGame.getI_PlayPref(DataGame.sound));
+		SetVolumeMusic(DataGame.getI_PlayPref(DataGame.music));
+	}
+
 	public void playMusicGameLevel()
 	{
 		musicGameLevel.Play();
