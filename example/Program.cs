@@ -1,5 +1,4 @@
-// The Unity player's part: saves KEY=VALUE arguments as prefs, builds the start scene, sends Awake
-// then Start, then sends each argument (Escape holds the back key) and Update: one frame.
+// The Unity player: sets KEY=VALUE prefs, builds the scene, sends Awake, Start, then a frame an argument.
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,6 +5,7 @@ public class Levels : List<string>
 {
 	public void Load()
 	{
+		Clear();
 		AddRange(Resources.Load<TextAsset>("Levels").text.Trim().Split('\n'));
 	}
 }

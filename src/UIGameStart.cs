@@ -180,9 +180,14 @@ public class UIGameStart : MonoBehaviour
 	private void Update()
 	{
 		// Escape is the Android back key; it quits only while this menu is active.
-		if (gameObject.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape))
+		if (objPanelStart.activeInHierarchy && !panelMenu.gameObject.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.Quit();
+		}
+		else if (Input.GetKeyDown(KeyCode.Escape))
+		{
+			ButtonBack();
+			panelMenu.gameObject.SetActive(false);
 		}
 	}
 }

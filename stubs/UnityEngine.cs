@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts call; what the player would show, play or open is printed.
-// EVTETOR.PrintHelper at the end is a working replacement for that outside helper.
+// Unity engine stand-in, printing what the player would show, play or open; EVTETOR.PrintHelper at the end is a working replacement.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,7 +36,7 @@ namespace UnityEngine
 		public void SendMessage(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 	}
 	public class Transform { public Transform parent; public Vector3 localScale; }
-	public struct Vector3 { public float x, y, z; public static Vector3 one => new Vector3 { x = 1, y = 1, z = 1 }; }
+	public struct Vector3 { public float x, y, z; public static Vector3 one => new() { x = 1, y = 1, z = 1 }; }
 	public class Sprite : Object { }
 	public class TextAsset : Object { public string text; }
 	public class WaitForEndOfFrame { }
@@ -94,7 +93,7 @@ namespace EVTETOR
 {
 	public class PrintHelper
 	{
-		public static readonly PrintHelper instance = new PrintHelper();
+		public static readonly PrintHelper instance = new();
 		public void HideByName(string name) => UnityEngine.GameObject.Find(name)?.SetActive(false);
 	}
 }
