@@ -180,14 +180,17 @@ public class UIGameStart : MonoBehaviour
 	private void Update()
 	{
 		// Escape is the Android back key; it quits only while this menu is active.
-		if (objPanelStart.activeInHierarchy && !panelMenu.gameObject.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
-			Application.Quit();
-		}
-		else if (Input.GetKeyDown(KeyCode.Escape))
-		{
-			ButtonBack();
-			panelMenu.gameObject.SetActive(false);
+			if (objPanelStart.activeInHierarchy && !panelMenu.gameObject.activeInHierarchy)
+			{
+				Application.Quit();
+			}
+			else
+			{
+				ButtonBack();
+				panelMenu.gameObject.SetActive(false);
+			}
 		}
 	}
 }
